@@ -795,12 +795,12 @@ namespace IxtaRia
         {
             // Settings live under the user's Documents folder. An empty "usesettings" value is
             // taken as a first run.
-            Ini.IniFile iniFile = new Ini.IniFile(Environment.GetFolderPath(Environment.SpecialFolder.Personal).ToString() + "\\Evvidex Baseball Scoreboard\\settings.ini");           
+            Ini.IniFile iniFile = new Ini.IniFile(Environment.GetFolderPath(Environment.SpecialFolder.Personal).ToString() + "\\Eguasoft Baseball Scoreboard\\settings.ini");           
             if (iniFile.IniReadValue("Entrance", "usesettings") == "")
             {
                 // The folder is created before the first write so that the settings file has a
                 // directory to go in.
-                Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.Personal).ToString() + "\\Evvidex Baseball Scoreboard");
+                Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.Personal).ToString() + "\\Eguasoft Baseball Scoreboard");
                 iniFile.IniWriteValue("Entrance", "usesettings", "true");
                 iniFile.IniWriteValue("Labels", "upperhead", "FREE TEXT FIELD");
             }
@@ -962,7 +962,7 @@ namespace IxtaRia
         /// </summary>
         private void AyarlariAl()
         {
-            Ini.IniFile iniFile = new Ini.IniFile(Environment.GetFolderPath(Environment.SpecialFolder.Personal).ToString() + "\\Evvidex Baseball Scoreboard\\settings.ini");
+            Ini.IniFile iniFile = new Ini.IniFile(Environment.GetFolderPath(Environment.SpecialFolder.Personal).ToString() + "\\Eguasoft Baseball Scoreboard\\settings.ini");
             textBox11.Text = iniFile.IniReadValue("Labels", "upperhead").ToString();
             // Only "1" and "2" select a specific font. Any other value, including an empty one,
             // falls back to radioButton4.
