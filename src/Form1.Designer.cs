@@ -389,9 +389,9 @@ namespace IxtaRia
                 Button up = pairs[2 * i + (i < 20 ? 1 : 0)], down = pairs[2 * i + (i < 20 ? 0 : 1)];
                 Panel grid = i < 20 ? panel1 : panel4;
                 string tag = (i + 1).ToString();
-                up.SetBounds(x, y, 50, 20);
-                runs[i].SetBounds(x, y + 20, 50, 30);
-                down.SetBounds(x, y + 50, 50, 20);
+                up.SetBounds(x, y, 50, 22);
+                runs[i].SetBounds(x, y + 22, 50, 26);
+                down.SetBounds(x, y + 48, 50, 22);
                 up.Text = "+";
                 down.Text = "-";
                 up.Tag = down.Tag = runs[i].Tag = tag;
@@ -426,8 +426,8 @@ namespace IxtaRia
             textBox2.SetBounds(830, 45, 50, 25);
             textBox2.Text = "R";
             textBox2.TextChanged += textBox2_TextChanged;
-            label62.SetBounds(830, 91, 50, 30);
-            label63.SetBounds(830, 166, 50, 30);
+            label62.SetBounds(830, 93, 50, 26);
+            label63.SetBounds(830, 168, 50, 26);
             panel6.SetBounds(885, 45, 50, 200);
             textBox3.SetBounds(0, 0, 50, 25);
             textBox3.Text = "H";
@@ -442,9 +442,9 @@ namespace IxtaRia
             Button[] hitsAndErrors = { button83, button84, button85, button86, button87, button88, button89, button90 };
             for (int i = 0; i < 4; i++)
             {
-                hitsAndErrors[2 * i].SetBounds(0, 26 + i % 2 * 75, 50, 20);
-                totals[i].SetBounds(0, 46 + i % 2 * 75, 50, 30);
-                hitsAndErrors[2 * i + 1].SetBounds(0, 76 + i % 2 * 75, 50, 20);
+                hitsAndErrors[2 * i].SetBounds(0, 26 + i % 2 * 75, 50, 22);
+                totals[i].SetBounds(0, 48 + i % 2 * 75, 50, 26);
+                hitsAndErrors[2 * i + 1].SetBounds(0, 74 + i % 2 * 75, 50, 22);
                 hitsAndErrors[2 * i].Text = "+";
                 hitsAndErrors[2 * i + 1].Text = "-";
                 hitsAndErrors[2 * i].Tag = hitsAndErrors[2 * i + 1].Tag = totals[i].Tag = (i % 2 + 1).ToString();

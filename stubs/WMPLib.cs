@@ -52,7 +52,7 @@ namespace AxWMPLib
             Ctlcontrols.player = this;
             BackColor = Color.Black;
             ForeColor = Color.White;
-            TextAlign = ContentAlignment.MiddleCenter;
+            TextAlign = ContentAlignment.BottomCenter;
             ShowState();
         }
 
