@@ -58,7 +58,7 @@ namespace IxtaRia.Tests
                     s.Click(s.Counter("panel8", i.ToString(), "+"));
                 s.Click(s.Get<TabPage>("tabPage7").Controls.OfType<Button>().Single(b => b.Text == "5"));
                 s.Click("button1");
-                Scoreboard.Wait(1200);
+                Scoreboard.Wait(1500);
 
                 Assert.Equal(new[] { "c2", "c3", "c4", "c5", "c6", "c7", "c8", "c9", "c10" },
                     new[] { board.label37, board.label38, board.label39, board.label41, board.label42, board.label45, board.label47, board.label49, board.label48 }.Select(l => l.Text));

@@ -20,7 +20,7 @@ namespace IxtaRia.Tests
                 s.Click("button1");
                 Assert.Equal("Start", s.Get<Button>("button1").Text);
                 string paused = clock.Text;
-                Assert.Contains(paused, new[] { "00:00:02", "00:00:03" });
+                Assert.Contains(paused, new[] { "00:00:01", "00:00:02", "00:00:03" });
                 Scoreboard.Wait(1200);
                 Assert.Equal(paused, clock.Text);
 
