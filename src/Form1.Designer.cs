@@ -398,6 +398,7 @@ namespace IxtaRia
                 runs[i].Text = "0";
                 runs[i].TextAlign = ContentAlignment.MiddleCenter;
                 runs[i].Font = new Font(Font.FontFamily, 14F, FontStyle.Bold);
+                runs[i].TextChanged += label90_TextChanged;
                 up.Click += i < 20 ? new EventHandler(button18_Click) : button81_Click;
                 down.Click += i < 20 ? new EventHandler(button3_Click) : button82_Click;
                 grid.Controls.AddRange(new Control[] { up, runs[i], down });

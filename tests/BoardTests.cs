@@ -75,6 +75,12 @@ namespace IxtaRia.Tests
                 Assert.True(board.pictureBox3.Visible);
                 s.Get<RadioButton>("radioButton1").Checked = true;
                 Assert.False(board.pictureBox3.Visible);
+
+                s.Click(s.Counter("panel1", "3", "+"));
+                Assert.Equal("1", Scoreboard.Cell(board, "3").Text);
+                s.Click(s.Get<TabPage>("tabPage8").Controls.OfType<Button>().Single(b => b.Text == "12"));
+                s.Click(s.Counter("panel4", "33", "+"));
+                Assert.Equal("1", Scoreboard.Cell(board, "13").Text);
             }
         }
 
