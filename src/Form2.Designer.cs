@@ -123,7 +123,7 @@ namespace IxtaRia
             panel3 = new Panel { Dock = DockStyle.Fill };
             panel3.Controls.AddRange(new Control[] { panel5, panel2, panel1, panel20, panel4 });
 
-            pictureBox3 = new PictureBox { Dock = DockStyle.Fill, SizeMode = PictureBoxSizeMode.Zoom, Visible = false };
+            pictureBox3 = new PictureBox { SizeMode = PictureBoxSizeMode.Zoom, Visible = false };
             axWindowsMediaPlayer1 = new AxWMPLib.AxWindowsMediaPlayer { Dock = DockStyle.Fill, Visible = false };
 
             label82 = new Label { Dock = DockStyle.Fill, Text = "UNREGISTERED COPY", ForeColor = Color.Red };

@@ -71,7 +71,7 @@ namespace IxtaRia
 
         /// <summary>
         /// Gives the figures (the labels of panel5, panel2 and panel1) the family chosen by data,
-        /// keeping each label's size and style.
+        /// keeping each label's style, and fits them again in the new family.
         /// </summary>
         public void fontSelect()
         {
@@ -85,9 +85,29 @@ namespace IxtaRia
                 foreach (Control c in p.Controls)
                 {
                     if (c is Label)
+                    {
                         c.Font = new Font(family, c.Font.Size, c.Font.Style, c.Font.Unit);
+                        label_Fit(c, EventArgs.Empty);
+                    }
                 }
             }
+        }
+
+        /// <summary>
+        /// The console makes the board borderless to maximise it. Under Mono that request goes
+        /// nowhere (no window manager) or is refused (the fixed border's size hints), so the
+        /// borderless board takes its screen's bounds itself.
+        /// </summary>
+        protected override void SetBoundsCore(int x, int y, int width, int height, BoundsSpecified specified)
+        {
+            if (FormBorderStyle == FormBorderStyle.None)
+            {
+                Rectangle screen = Screen.FromControl(this).Bounds;
+                MaximumSize = screen.Size;
+                base.SetBoundsCore(screen.X, screen.Y, screen.Width, screen.Height, BoundsSpecified.All);
+            }
+            else
+                base.SetBoundsCore(x, y, width, height, specified);
         }
 
         private void timer1_Tick(object sender, EventArgs e)
@@ -99,7 +119,7 @@ namespace IxtaRia
         private void Form2_Resize(object sender, EventArgs e)
         {
             // The header and the two bottom strips take fixed shares of the height; the line
-            // score fills the rest.
+            // score fills the rest, and the main picture all below the header.
             int w = ClientSize.Width, h = ClientSize.Height;
             panel4.Height = h / 5;
             panel2.Height = h / 14;
@@ -107,6 +127,7 @@ namespace IxtaRia
             pictureBox5.Width = panel4.Height;
             pictureBox6.Width = panel4.Height;
             label54.Height = panel4.Height * 2 / 5;
+            pictureBox3.SetBounds(0, panel4.Height, w, h - panel4.Height);
             panel19.SetBounds(w / 10, h * 3 / 8, w * 4 / 5, h / 4);
             label83.Height = panel19.Height / 3;
         }
@@ -155,11 +176,14 @@ namespace IxtaRia
         {
             Label l = (Label)sender;
             float size = Math.Max(1f, l.Height * 0.6f);
-            using (Font f = new Font(l.Font.FontFamily, size, l.Font.Style, GraphicsUnit.Pixel))
+            // The measure has padding that does not shrink with the font, so one proportional
+            // step can leave the text too wide: shrink again until it fits.
+            for (int width = int.MaxValue; width > l.Width && size > 1f; )
             {
-                int width = TextRenderer.MeasureText(l.Text, f).Width;
+                using (Font f = new Font(l.Font.FontFamily, size, l.Font.Style, GraphicsUnit.Pixel))
+                    width = TextRenderer.MeasureText(l.Text, f).Width;
                 if (width > l.Width)
-                    size = Math.Max(1f, size * l.Width / width);
+                    size = Math.Max(1f, Math.Min(size - 1f, size * l.Width / width));
             }
             l.Font = new Font(l.Font.FontFamily, size, l.Font.Style, GraphicsUnit.Pixel);
         }

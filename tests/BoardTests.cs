@@ -27,13 +27,18 @@ namespace IxtaRia.Tests
                 Assert.Equal(Color.FromArgb(-256), board.label11.ForeColor);
                 Assert.Equal(Color.FromArgb(-256), Scoreboard.Cell(board, "41").BackColor);
                 Assert.True(s.Get<CheckBox>("checkBox12").Enabled);
+                s.Get<RadioButton>("radioButton9").Checked = true;
+                foreach (Label figure in new[] { board.panel5, board.panel2, board.panel1 }.SelectMany(p => p.Controls.OfType<Label>()))
+                    Assert.True(TextRenderer.MeasureText(figure.Text, figure.Font).Width <= figure.Width, figure.Text + " wraps");
 
                 s.Click("button99");
                 Assert.Equal(FormBorderStyle.None, board.FormBorderStyle);
                 Assert.False(board.panel20.Visible);
                 Assert.Same(s.Get<TabPage>("tabPage1"), s.Get<TabControl>("tabControl1").SelectedTab);
+                Assert.Equal(Screen.FromControl(board).Bounds, board.Bounds);
                 s.Click("button99");
                 Assert.Equal(FormWindowState.Normal, board.WindowState);
+                Assert.Equal(new Size(300, 300), board.Size);
                 Assert.Equal("Full Screen", s.Get<Button>("button99").Text);
             }
         }
@@ -73,6 +78,7 @@ namespace IxtaRia.Tests
 
                 s.Get<RadioButton>("radioButton3").Checked = true;
                 Assert.True(board.pictureBox3.Visible);
+                Assert.False(board.pictureBox3.RectangleToScreen(board.pictureBox3.ClientRectangle).IntersectsWith(board.label54.RectangleToScreen(board.label54.ClientRectangle)));
                 s.Get<RadioButton>("radioButton1").Checked = true;
                 Assert.False(board.pictureBox3.Visible);
 
