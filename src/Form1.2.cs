@@ -11,12 +11,13 @@ namespace IxtaRia
     public partial class Form1 : Form
     {
         /// <summary>
-        /// Cycles the display window through three states held in level: 0 means no display has
-        /// been opened yet, 1 is a 300x300 fixed dialog, and 2 is borderless and maximised. Each
-        /// click moves to the next state, and state 2 returns to 1.
+        /// Cycles the display window through three states held in level: 0 means no display is
+        /// open, 1 is a 300x300 fixed dialog, and 2 is borderless and maximised. Each click moves
+        /// to the next state, and state 2 returns to 1. A closed display starts again at 0.
         /// </summary>
         private void button99_Click(object sender, EventArgs e)
         {
+            if (Application.OpenForms["Form2"] == null) level = 0;
             if (level == 0)
             {
                 Form2 f2 = new Form2();
@@ -233,8 +234,8 @@ namespace IxtaRia
             else if (level == 1)
             {
                 button99.Text = "Minimize";
-                // Looks the display up by form name. If the display has been closed, the cast
-                // yields null and the next line throws, because this branch has no try.
+                // Looks the display up by form name. A closed display never gets here: the click
+                // has set level back to 0 and opened a new one.
                 Form2 f2 = (Form2)Application.OpenForms["Form2"];
                 f2.panel20.Visible = false;
                 f2.FormBorderStyle = FormBorderStyle.None;

@@ -87,7 +87,10 @@ namespace IxtaRia
             StringFormat _stringFlags = new StringFormat();
             _stringFlags.Alignment = StringAlignment.Center;
             _stringFlags.LineAlignment = StringAlignment.Center;
-            g.DrawString(_tabPage.Text, _tabFont, _textBrush, _tabBounds, new StringFormat(_stringFlags));
+            g.DrawString(_tabPage.Text, _tabFont, _textBrush, _tabBounds, _stringFlags);
+            _textBrush.Dispose();
+            _tabFont.Dispose();
+            _stringFlags.Dispose();
         }
         private void textBox11_TextChanged(object sender, EventArgs e)
         {
@@ -159,7 +162,7 @@ namespace IxtaRia
 
         private void button106_Click(object sender, EventArgs e)
         {
-            colorDialog1.ShowDialog();
+            if (colorDialog1.ShowDialog() != DialogResult.OK) return;
             // Colours are stored as the signed ARGB integer in text. An opaque colour has alpha
             // 255, so its value is negative; for example, opaque pure red is -65536.
             textBox35.Text = colorDialog1.Color.ToArgb().ToString();
@@ -178,7 +181,7 @@ namespace IxtaRia
 
         private void button108_Click(object sender, EventArgs e)
         {
-            colorDialog1.ShowDialog();
+            if (colorDialog1.ShowDialog() != DialogResult.OK) return;
             textBox12.Text = colorDialog1.Color.ToArgb().ToString();
             textBox12.BackColor = Color.FromArgb(Convert.ToInt32(textBox12.Text));
             textBox12.ForeColor = Color.FromArgb(Convert.ToInt32(textBox12.Text));
@@ -193,7 +196,7 @@ namespace IxtaRia
 
         private void button109_Click(object sender, EventArgs e)
         {
-            colorDialog1.ShowDialog();
+            if (colorDialog1.ShowDialog() != DialogResult.OK) return;
             textBox13.Text = colorDialog1.Color.ToArgb().ToString();
             textBox13.BackColor = Color.FromArgb(Convert.ToInt32(textBox13.Text));
             textBox13.ForeColor = Color.FromArgb(Convert.ToInt32(textBox13.Text));
@@ -238,7 +241,7 @@ namespace IxtaRia
 
         private void button110_Click(object sender, EventArgs e)
         {
-            colorDialog1.ShowDialog();
+            if (colorDialog1.ShowDialog() != DialogResult.OK) return;
             textBox14.Text = colorDialog1.Color.ToArgb().ToString();
             textBox14.BackColor = Color.FromArgb(Convert.ToInt32(textBox14.Text));
             textBox14.ForeColor = Color.FromArgb(Convert.ToInt32(textBox14.Text));
@@ -278,7 +281,7 @@ namespace IxtaRia
 
         private void button111_Click(object sender, EventArgs e)
         {
-            colorDialog1.ShowDialog();
+            if (colorDialog1.ShowDialog() != DialogResult.OK) return;
             textBox15.Text = colorDialog1.Color.ToArgb().ToString();
             textBox15.BackColor = Color.FromArgb(Convert.ToInt32(textBox15.Text));
             textBox15.ForeColor = Color.FromArgb(Convert.ToInt32(textBox15.Text));
@@ -333,7 +336,7 @@ namespace IxtaRia
 
         private void button112_Click(object sender, EventArgs e)
         {
-            colorDialog1.ShowDialog();
+            if (colorDialog1.ShowDialog() != DialogResult.OK) return;
             textBox16.Text = colorDialog1.Color.ToArgb().ToString();
             textBox16.BackColor = Color.FromArgb(Convert.ToInt32(textBox16.Text));
             textBox16.ForeColor = Color.FromArgb(Convert.ToInt32(textBox16.Text));
@@ -385,7 +388,7 @@ namespace IxtaRia
 
         private void button113_Click(object sender, EventArgs e)
         {
-            colorDialog1.ShowDialog();
+            if (colorDialog1.ShowDialog() != DialogResult.OK) return;
             textBox17.Text = colorDialog1.Color.ToArgb().ToString();
             textBox17.BackColor = Color.FromArgb(Convert.ToInt32(textBox17.Text));
             textBox17.ForeColor = Color.FromArgb(Convert.ToInt32(textBox17.Text));
@@ -535,8 +538,10 @@ namespace IxtaRia
                     // The preview and the board share one Image instance. The preview and settings
                     // file are updated before the board lookup, so both still change when the
                     // board is closed. Image.FromFile keeps the file open for as long as the image
-                    // lives.
+                    // lives, so the image it replaces is disposed.
+                    Image old = pictureBox14.Image;
                     pictureBox14.Image = Image.FromFile(openFileDialog1.FileName.ToString());
+                    if (old != null) old.Dispose();
                     Ini.IniFile iniFile = new Ini.IniFile(Environment.GetFolderPath(Environment.SpecialFolder.Personal) + @"\Eguasoft Baseball Scoreboard\settings.ini");
                     iniFile.IniWriteValue("Pictures", "Home", openFileDialog1.FileName.ToString());
                     Form2 go = (Form2)Application.OpenForms["Form2"];
@@ -548,7 +553,9 @@ namespace IxtaRia
             {
                 try
                 {
+                    Image old = pictureBox15.Image;
                     pictureBox15.Image = Image.FromFile(openFileDialog1.FileName.ToString());
+                    if (old != null) old.Dispose();
                     Ini.IniFile iniFile = new Ini.IniFile(Environment.GetFolderPath(Environment.SpecialFolder.Personal) + @"\Eguasoft Baseball Scoreboard\settings.ini");
                     iniFile.IniWriteValue("Pictures", "Away", openFileDialog1.FileName.ToString());
                     Form2 go = (Form2)Application.OpenForms["Form2"];
@@ -560,7 +567,9 @@ namespace IxtaRia
             {
                 try
                 {
+                    Image old = pictureBox4.Image;
                     pictureBox4.Image = Image.FromFile(openFileDialog1.FileName.ToString());
+                    if (old != null) old.Dispose();
                     Ini.IniFile iniFile = new Ini.IniFile(Environment.GetFolderPath(Environment.SpecialFolder.Personal) + @"\Eguasoft Baseball Scoreboard\settings.ini");
                     iniFile.IniWriteValue("Pictures", "Main", openFileDialog1.FileName.ToString());
                     Form2 go = (Form2)Application.OpenForms["Form2"];
@@ -572,7 +581,7 @@ namespace IxtaRia
 
         private void button101_Click(object sender, EventArgs e)
         {
-            colorDialog1.ShowDialog();
+            if (colorDialog1.ShowDialog() != DialogResult.OK) return;
             panel14.BackColor = colorDialog1.Color;
             panel2.BackColor = panel14.BackColor;
             Ini.IniFile iniFile = new Ini.IniFile(Environment.GetFolderPath(Environment.SpecialFolder.Personal) + @"\Eguasoft Baseball Scoreboard\settings.ini");
@@ -582,7 +591,7 @@ namespace IxtaRia
 
         private void button100_Click(object sender, EventArgs e)
         {
-            colorDialog1.ShowDialog();
+            if (colorDialog1.ShowDialog() != DialogResult.OK) return;
             panel15.BackColor = colorDialog1.Color;
             panel3.BackColor = panel15.BackColor;
             Ini.IniFile iniFile = new Ini.IniFile(Environment.GetFolderPath(Environment.SpecialFolder.Personal) + @"\Eguasoft Baseball Scoreboard\settings.ini");
@@ -808,7 +817,7 @@ namespace IxtaRia
 
         private void button141_Click(object sender, EventArgs e)
         {
-            colorDialog1.ShowDialog();
+            if (colorDialog1.ShowDialog() != DialogResult.OK) return;
             // This fill-in background colour is not part of RenkKaydet, so it is applied only to
             // the open fill-in form and is not saved.
             textBox18.Text = colorDialog1.Color.ToArgb().ToString();

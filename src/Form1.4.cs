@@ -35,7 +35,10 @@ namespace IxtaRia
                     MessageBox.Show("New version is ready. Check www.evvidex.com\nNew app will be activated automatically\n\n" + lmes[0].InnerText);
                 }
             }
-            catch { }
+            catch (Exception ex)
+            {
+                MessageBox.Show("Update check failed.\n\n" + ex.Message);
+            }
             
         }
 
@@ -61,9 +64,11 @@ namespace IxtaRia
 
             if (!hasAdministrativeRight)
             {
-                RunElevated(Application.ExecutablePath);
-                Close();
-                Application.Exit();
+                if (RunElevated(Application.ExecutablePath))
+                {
+                    Close();
+                    Application.Exit();
+                }
             }
 
 

@@ -40,6 +40,12 @@ namespace IxtaRia.Tests
                 Assert.Equal(FormWindowState.Normal, board.WindowState);
                 Assert.Equal(new Size(300, 300), board.Size);
                 Assert.Equal("Full Screen", s.Get<Button>("button99").Text);
+
+                // A board closed by its own window opens again.
+                board.Close();
+                s.Click("button99");
+                Assert.NotNull(Scoreboard.Board);
+                Assert.NotSame(board, Scoreboard.Board);
             }
         }
 
@@ -154,7 +160,7 @@ namespace IxtaRia.Tests
                 s.Click("button114");
                 Assert.Equal(FormBorderStyle.FixedDialog, fillIn.FormBorderStyle);
                 s.Get<ColorDialog>("colorDialog1").Color = Color.Navy;
-                s.Click("button141");
+                s.Click("button141", "OK");
                 Assert.Equal(Color.Navy.ToArgb(), fillIn.BackColor.ToArgb());
 
                 fillIn.Close();

@@ -51,10 +51,13 @@ namespace IxtaRia.Tests
             return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).GetValue(owner);
         }
 
-        /// <summary>Selects the pages that hold the button, clicks it, and returns the texts of the dialogs it opened.</summary>
-        public List<string> Click(string button) { return Click(Get<Button>(button)); }
+        /// <summary>
+        /// Selects the pages that hold the button, clicks it, and returns the texts of the dialogs
+        /// it opened; each dialog is closed, or answered with the button named by press.
+        /// </summary>
+        public List<string> Click(string button, string press = null) { return Click(Get<Button>(button), press); }
 
-        public List<string> Click(Control button)
+        public List<string> Click(Control button, string press = null)
         {
             return Dialogs(() =>
             {
@@ -63,7 +66,7 @@ namespace IxtaRia.Tests
                         ((TabControl)c.Parent).SelectedTab = (TabPage)c;
                 ((Button)button).PerformClick();
                 Application.DoEvents();
-            });
+            }, press);
         }
 
         /// <summary>The up ("+") or down ("-") button of the counter with this Tag in a panel.</summary>
@@ -85,7 +88,7 @@ namespace IxtaRia.Tests
             typeof(FileDialog).GetMethod("OnFileOk", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(chooser, new object[] { new CancelEventArgs() });
         }
 
-        public static List<string> Dialogs(Action action)
+        public static List<string> Dialogs(Action action, string press = null)
         {
             List<string> texts = new List<string>();
             Timer closer = new Timer { Interval = 50 };
@@ -96,12 +99,22 @@ namespace IxtaRia.Tests
                 {
                     FieldInfo text = modal.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
                     texts.Add(text == null ? modal.Text : (string)text.GetValue(modal));
-                    modal.Close();
+                    Button answer = modal.Controls.OfType<Button>().FirstOrDefault(b => b.Text == press);
+                    if (answer != null)
+                        answer.PerformClick();
+                    else
+                        modal.Close();
                 }
             };
             closer.Start();
-            action();
-            closer.Dispose();
+            try
+            {
+                action();
+            }
+            finally
+            {
+                closer.Dispose();
+            }
             return texts;
         }
 

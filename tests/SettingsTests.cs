@@ -65,11 +65,15 @@ namespace IxtaRia.Tests
                 s.Get<CheckBox>("checkBox5").Focus();
                 s.Get<RadioButton>("radioButton9").Checked = true;
                 s.Get<ColorDialog>("colorDialog1").Color = Color.Red;
-                s.Click("button106");
+                s.Click("button106", "OK");
+                // A cancelled colour dialog changes and saves nothing.
+                s.Get<ColorDialog>("colorDialog1").Color = Color.Green;
+                s.Click("button106", "Cancel");
+                Assert.Equal(Color.Red.ToArgb().ToString(), s.Get<TextBox>("textBox35").Text);
                 s.Click("button104");
                 s.ChooseFile("openFileDialog1", logo);
                 s.Get<ColorDialog>("colorDialog1").Color = Color.Blue;
-                s.Click("button101");
+                s.Click("button101", "OK");
             }
             using (Scoreboard s = new Scoreboard())
             {

@@ -60,7 +60,7 @@ namespace IxtaRia.Tests
             using (Scoreboard s = new Scoreboard())
             {
                 Assert.False(Notice(s).Visible);
-                Assert.Empty(s.Click("button143"));
+                Assert.StartsWith("Update check failed.", Assert.Single(s.Click("button143")));
             }
         }
 
