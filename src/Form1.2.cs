@@ -978,22 +978,34 @@ namespace IxtaRia
             else
                 radioButton4.Checked = true;
 
-            // All three images share one try, so if the Home file is missing or unreadable, Away
-            // and Main are not loaded either.
+            // Each image has its own try, so a missing or unreadable file (an unset one reads as
+            // "") skips only that image.
             try
             {
                 pictureBox14.Image = Image.FromFile(iniFile.IniReadValue("Pictures", "Home").ToString());
+            }
+            catch { }
+            try
+            {
                 pictureBox15.Image = Image.FromFile(iniFile.IniReadValue("Pictures", "Away").ToString());
+            }
+            catch { }
+            try
+            {
                 pictureBox4.Image = Image.FromFile(iniFile.IniReadValue("Pictures", "Main").ToString());
             }
             catch { }
 
-            // The colours are stored as packed ARGB integers. If the Home value fails to parse,
-            // the Away colours are skipped as well.
+            // The colours are stored as packed ARGB integers. A value that fails to parse skips
+            // only its own team's colour.
             try
             {
                 panel14.BackColor = Color.FromArgb(Convert.ToInt32(iniFile.IniReadValue("Pictures", "Home Color")));
                 panel2.BackColor = Color.FromArgb(Convert.ToInt32(iniFile.IniReadValue("Pictures", "Home Color")));
+            }
+            catch { }
+            try
+            {
                 panel15.BackColor = Color.FromArgb(Convert.ToInt32(iniFile.IniReadValue("Pictures", "Away Color")));
                 panel3.BackColor = Color.FromArgb(Convert.ToInt32(iniFile.IniReadValue("Pictures", "Away Color")));
             }

@@ -83,6 +83,18 @@ namespace IxtaRia.Tests
                 Assert.Equal(Color.Red.ToArgb().ToString(), s.Get<TextBox>("textBox35").Text);
                 Assert.NotNull(s.Get<PictureBox>("pictureBox14").Image);
                 Assert.Equal(Color.Blue.ToArgb(), s.Get<Panel>("panel2").BackColor.ToArgb());
+                // With no home logo or colour, the main picture and the away colour still come back.
+                s.Click("button103");
+                s.Click("button105");
+                s.ChooseFile("openFileDialog1", logo);
+                s.Get<ColorDialog>("colorDialog1").Color = Color.Blue;
+                s.Click("button100", "OK");
+            }
+            using (Scoreboard s = new Scoreboard())
+            {
+                Assert.Null(s.Get<PictureBox>("pictureBox14").Image);
+                Assert.NotNull(s.Get<PictureBox>("pictureBox4").Image);
+                Assert.Equal(Color.Blue.ToArgb(), s.Get<Panel>("panel3").BackColor.ToArgb());
             }
         }
 
