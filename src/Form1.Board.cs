@@ -269,9 +269,9 @@ namespace IxtaRia
             {
                 // Every mirror handler swallows exceptions. When the display is not open, the
                 // lookup returns null and the assignment throws harmlessly.
-                Form2 f3 = (Form2)Application.OpenForms["Form2"];
-                f3.label51.Text = textBox27.Text.ToString();
-                f3.label90.Text = textBox27.Text.ToString();
+                Form2 f2 = (Form2)Application.OpenForms["Form2"];
+                f2.label51.Text = textBox27.Text.ToString();
+                f2.label90.Text = textBox27.Text.ToString();
 
             }
             catch { }
@@ -289,9 +289,9 @@ namespace IxtaRia
         {
             try
             {
-                Form2 f3 = (Form2)Application.OpenForms["Form2"];
-                f3.label53.Text = textBox1.Text.ToString();
-                f3.label1.Text = textBox1.Text.ToString();
+                Form2 f2 = (Form2)Application.OpenForms["Form2"];
+                f2.label53.Text = textBox1.Text.ToString();
+                f2.label1.Text = textBox1.Text.ToString();
             }
             catch { }
             try
@@ -306,8 +306,8 @@ namespace IxtaRia
         {
             try
             {
-                Form2 f3 = (Form2)Application.OpenForms["Form2"];
-                f3.label41.Text = textBox5.Text.ToString();
+                Form2 f2 = (Form2)Application.OpenForms["Form2"];
+                f2.label41.Text = textBox5.Text.ToString();
             }
             catch { }
         }
@@ -316,8 +316,8 @@ namespace IxtaRia
         {
             try
             {
-                Form2 f3 = (Form2)Application.OpenForms["Form2"];
-                f3.label42.Text = textBox6.Text.ToString();
+                Form2 f2 = (Form2)Application.OpenForms["Form2"];
+                f2.label42.Text = textBox6.Text.ToString();
             }
             catch { }
         }
@@ -326,8 +326,8 @@ namespace IxtaRia
         {
             try
             {
-                Form2 f3 = (Form2)Application.OpenForms["Form2"];
-                f3.label45.Text = textBox7.Text.ToString();
+                Form2 f2 = (Form2)Application.OpenForms["Form2"];
+                f2.label45.Text = textBox7.Text.ToString();
             }
             catch { }
         }
@@ -336,8 +336,8 @@ namespace IxtaRia
         {
             try
             {
-                Form2 f3 = (Form2)Application.OpenForms["Form2"];
-                f3.label47.Text = textBox8.Text.ToString();
+                Form2 f2 = (Form2)Application.OpenForms["Form2"];
+                f2.label47.Text = textBox8.Text.ToString();
             }
             catch { }
         }
@@ -346,8 +346,8 @@ namespace IxtaRia
         {
             try
             {
-                Form2 f3 = (Form2)Application.OpenForms["Form2"];
-                f3.label49.Text = textBox9.Text.ToString();
+                Form2 f2 = (Form2)Application.OpenForms["Form2"];
+                f2.label49.Text = textBox9.Text.ToString();
             }
             catch { }
         }
@@ -356,8 +356,8 @@ namespace IxtaRia
         {
             try
             {
-                Form2 f3 = (Form2)Application.OpenForms["Form2"];
-                f3.label37.Text = textBox2.Text.ToString();
+                Form2 f2 = (Form2)Application.OpenForms["Form2"];
+                f2.label37.Text = textBox2.Text.ToString();
             }
             catch { }
         }
@@ -366,8 +366,8 @@ namespace IxtaRia
         {
             try
             {
-                Form2 f3 = (Form2)Application.OpenForms["Form2"];
-                f3.label38.Text = textBox3.Text.ToString();
+                Form2 f2 = (Form2)Application.OpenForms["Form2"];
+                f2.label38.Text = textBox3.Text.ToString();
             }
             catch { }
         }
@@ -376,8 +376,8 @@ namespace IxtaRia
         {
             try
             {
-                Form2 f3 = (Form2)Application.OpenForms["Form2"];
-                f3.label39.Text = textBox4.Text.ToString();
+                Form2 f2 = (Form2)Application.OpenForms["Form2"];
+                f2.label39.Text = textBox4.Text.ToString();
             }
             catch { }
         }
@@ -386,8 +386,8 @@ namespace IxtaRia
         {
             try
             {
-                Form2 f3 = (Form2)Application.OpenForms["Form2"];
-                f3.label48.Text = textBox10.Text.ToString();
+                Form2 f2 = (Form2)Application.OpenForms["Form2"];
+                f2.label48.Text = textBox10.Text.ToString();
             }
             catch { }
         }
@@ -664,8 +664,8 @@ namespace IxtaRia
         {
             try
             {
-                Form2 f3 = (Form2)Application.OpenForms["Form2"];
-                f3.label40.Text = label67.Text;
+                Form2 f2 = (Form2)Application.OpenForms["Form2"];
+                f2.label40.Text = label67.Text;
             }
             catch { }
         }
@@ -674,8 +674,8 @@ namespace IxtaRia
         {
             try
             {
-                Form2 f3 = (Form2)Application.OpenForms["Form2"];
-                f3.label43.Text = label68.Text;
+                Form2 f2 = (Form2)Application.OpenForms["Form2"];
+                f2.label43.Text = label68.Text;
             }
             catch { }
             try
@@ -692,8 +692,8 @@ namespace IxtaRia
         {
             try
             {
-                Form2 f3 = (Form2)Application.OpenForms["Form2"];
-                f3.label44.Text = label69.Text;
+                Form2 f2 = (Form2)Application.OpenForms["Form2"];
+                f2.label44.Text = label69.Text;
             }
             catch { }
             try
@@ -708,8 +708,8 @@ namespace IxtaRia
         {
             try
             {
-                Form2 f3 = (Form2)Application.OpenForms["Form2"];
-                f3.label46.Text = label70.Text;
+                Form2 f2 = (Form2)Application.OpenForms["Form2"];
+                f2.label46.Text = label70.Text;
             }
             catch { }
             try
@@ -724,8 +724,8 @@ namespace IxtaRia
         {
             try
             {
-                Form2 f3 = (Form2)Application.OpenForms["Form2"];
-                f3.label11.Text = label62.Text;
+                Form2 f2 = (Form2)Application.OpenForms["Form2"];
+                f2.label11.Text = label62.Text;
             }
             catch { }
             try
@@ -740,8 +740,8 @@ namespace IxtaRia
         {
             try
             {
-                Form2 f3 = (Form2)Application.OpenForms["Form2"];
-                f3.label16.Text = label63.Text;
+                Form2 f2 = (Form2)Application.OpenForms["Form2"];
+                f2.label16.Text = label63.Text;
             }
             catch { }
             try
@@ -756,8 +756,8 @@ namespace IxtaRia
         {
             try
             {
-                Form2 f3 = (Form2)Application.OpenForms["Form2"];
-                f3.label12.Text = label61.Text;
+                Form2 f2 = (Form2)Application.OpenForms["Form2"];
+                f2.label12.Text = label61.Text;
             }
             catch { }
         }
@@ -766,8 +766,8 @@ namespace IxtaRia
         {
             try
             {
-                Form2 f3 = (Form2)Application.OpenForms["Form2"];
-                f3.label15.Text = label64.Text;
+                Form2 f2 = (Form2)Application.OpenForms["Form2"];
+                f2.label15.Text = label64.Text;
             }
             catch { }
         }
@@ -776,8 +776,8 @@ namespace IxtaRia
         {
             try
             {
-                Form2 f3 = (Form2)Application.OpenForms["Form2"];
-                f3.label13.Text = label65.Text;
+                Form2 f2 = (Form2)Application.OpenForms["Form2"];
+                f2.label13.Text = label65.Text;
             }
             catch { }
         }
@@ -786,8 +786,8 @@ namespace IxtaRia
         {
             try
             {
-                Form2 f3 = (Form2)Application.OpenForms["Form2"];
-                f3.label14.Text = label66.Text;
+                Form2 f2 = (Form2)Application.OpenForms["Form2"];
+                f2.label14.Text = label66.Text;
             }
             catch { }
         }
@@ -826,8 +826,8 @@ namespace IxtaRia
             {
                 // An unregistered copy running with administrator rights hides panel20. A
                 // registered copy, or one without administrator rights, leaves it as it is.
-                WindowsPrincipal pricipal = new WindowsPrincipal(WindowsIdentity.GetCurrent());
-                bool hasAdministrativeRight = pricipal.IsInRole(WindowsBuiltInRole.Administrator);
+                WindowsPrincipal principal = new WindowsPrincipal(WindowsIdentity.GetCurrent());
+                bool hasAdministrativeRight = principal.IsInRole(WindowsBuiltInRole.Administrator);
                 if (hasAdministrativeRight)
                 {
                     panel20.Visible = false;
@@ -847,11 +847,11 @@ namespace IxtaRia
                 {
                     xmldoc.Load(reader);
                 }
-                XmlNodeList namelist = xmldoc.GetElementsByTagName("version");
-                XmlNodeList pricelist = xmldoc.GetElementsByTagName("message");
+                XmlNodeList versionlist = xmldoc.GetElementsByTagName("version");
+                XmlNodeList messagelist = xmldoc.GetElementsByTagName("message");
                 // Only the first "version" element is compared, as an exact string match with
                 // ProductVersion. The "message" list is fetched but not read.
-                if (Application.ProductVersion.ToString() == namelist[0].InnerText)
+                if (Application.ProductVersion.ToString() == versionlist[0].InnerText)
                 {
                     // When the versions match, the label is only made visible, with its designer
                     // text.
