@@ -270,8 +270,8 @@ namespace IxtaRia
                 // Every mirror handler swallows exceptions. When the display is not open, the
                 // lookup returns null and the assignment throws harmlessly.
                 Form2 f2 = (Form2)Application.OpenForms["Form2"];
-                f2.label51.Text = textBox27.Text.ToString();
-                f2.label90.Text = textBox27.Text.ToString();
+                f2.label51.Text = textBox27.Text;
+                f2.label90.Text = textBox27.Text;
 
             }
             catch { }
@@ -280,7 +280,7 @@ namespace IxtaRia
                 Form3 f3 = (Form3)Application.OpenForms["Form3"];
                 // The second window gets at most three characters. Math.Min stops Substring
                 // throwing on short names, so "Tigers" becomes "Tig" and "A" stays "A".
-                f3.textBox1.Text = textBox27.Text.ToString().Substring(0, Math.Min(3, textBox27.Text.Length));
+                f3.textBox1.Text = textBox27.Text.Substring(0, Math.Min(3, textBox27.Text.Length));
             }
             catch { }
         }
@@ -290,14 +290,14 @@ namespace IxtaRia
             try
             {
                 Form2 f2 = (Form2)Application.OpenForms["Form2"];
-                f2.label53.Text = textBox1.Text.ToString();
-                f2.label1.Text = textBox1.Text.ToString();
+                f2.label53.Text = textBox1.Text;
+                f2.label1.Text = textBox1.Text;
             }
             catch { }
             try
             {
                 Form3 f3 = (Form3)Application.OpenForms["Form3"];
-                f3.textBox2.Text = textBox1.Text.ToString().Substring(0, Math.Min(3, textBox1.Text.Length));
+                f3.textBox2.Text = textBox1.Text.Substring(0, Math.Min(3, textBox1.Text.Length));
             }
             catch { }
         }
@@ -307,7 +307,7 @@ namespace IxtaRia
             try
             {
                 Form2 f2 = (Form2)Application.OpenForms["Form2"];
-                f2.label41.Text = textBox5.Text.ToString();
+                f2.label41.Text = textBox5.Text;
             }
             catch { }
         }
@@ -317,7 +317,7 @@ namespace IxtaRia
             try
             {
                 Form2 f2 = (Form2)Application.OpenForms["Form2"];
-                f2.label42.Text = textBox6.Text.ToString();
+                f2.label42.Text = textBox6.Text;
             }
             catch { }
         }
@@ -327,7 +327,7 @@ namespace IxtaRia
             try
             {
                 Form2 f2 = (Form2)Application.OpenForms["Form2"];
-                f2.label45.Text = textBox7.Text.ToString();
+                f2.label45.Text = textBox7.Text;
             }
             catch { }
         }
@@ -337,7 +337,7 @@ namespace IxtaRia
             try
             {
                 Form2 f2 = (Form2)Application.OpenForms["Form2"];
-                f2.label47.Text = textBox8.Text.ToString();
+                f2.label47.Text = textBox8.Text;
             }
             catch { }
         }
@@ -347,7 +347,7 @@ namespace IxtaRia
             try
             {
                 Form2 f2 = (Form2)Application.OpenForms["Form2"];
-                f2.label49.Text = textBox9.Text.ToString();
+                f2.label49.Text = textBox9.Text;
             }
             catch { }
         }
@@ -357,7 +357,7 @@ namespace IxtaRia
             try
             {
                 Form2 f2 = (Form2)Application.OpenForms["Form2"];
-                f2.label37.Text = textBox2.Text.ToString();
+                f2.label37.Text = textBox2.Text;
             }
             catch { }
         }
@@ -367,7 +367,7 @@ namespace IxtaRia
             try
             {
                 Form2 f2 = (Form2)Application.OpenForms["Form2"];
-                f2.label38.Text = textBox3.Text.ToString();
+                f2.label38.Text = textBox3.Text;
             }
             catch { }
         }
@@ -377,7 +377,7 @@ namespace IxtaRia
             try
             {
                 Form2 f2 = (Form2)Application.OpenForms["Form2"];
-                f2.label39.Text = textBox4.Text.ToString();
+                f2.label39.Text = textBox4.Text;
             }
             catch { }
         }
@@ -387,7 +387,7 @@ namespace IxtaRia
             try
             {
                 Form2 f2 = (Form2)Application.OpenForms["Form2"];
-                f2.label48.Text = textBox10.Text.ToString();
+                f2.label48.Text = textBox10.Text;
             }
             catch { }
         }
@@ -796,12 +796,12 @@ namespace IxtaRia
         {
             // Settings live under the user's Documents folder. An empty "usesettings" value is
             // taken as a first run.
-            Ini.IniFile iniFile = new Ini.IniFile(Environment.GetFolderPath(Environment.SpecialFolder.Personal).ToString() + "\\Eguasoft Baseball Scoreboard\\settings.ini");           
+            Ini.IniFile iniFile = new Ini.IniFile(Environment.GetFolderPath(Environment.SpecialFolder.Personal) + "\\Eguasoft Baseball Scoreboard\\settings.ini");           
             if (iniFile.IniReadValue("Entrance", "usesettings") == "")
             {
                 // The folder is created before the first write so that the settings file has a
                 // directory to go in.
-                Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.Personal).ToString() + "\\Eguasoft Baseball Scoreboard");
+                Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.Personal) + "\\Eguasoft Baseball Scoreboard");
                 iniFile.IniWriteValue("Entrance", "usesettings", "true");
                 iniFile.IniWriteValue("Labels", "upperhead", "FREE TEXT FIELD");
             }
@@ -811,7 +811,7 @@ namespace IxtaRia
             AyarlariAl();
             
                 tabControl1.SelectedTab = tabPage4;
-                label25.Text = "ver." + Application.ProductVersion.ToString();
+                label25.Text = "ver." + Application.ProductVersion;
 
 
 
@@ -851,7 +851,7 @@ namespace IxtaRia
                 XmlNodeList messagelist = xmldoc.GetElementsByTagName("message");
                 // Only the first "version" element is compared, as an exact string match with
                 // ProductVersion. The "message" list is fetched but not read.
-                if (Application.ProductVersion.ToString() == versionlist[0].InnerText)
+                if (Application.ProductVersion == versionlist[0].InnerText)
                 {
                     // When the versions match, the label is only made visible, with its designer
                     // text.
@@ -963,15 +963,15 @@ namespace IxtaRia
         /// </summary>
         private void AyarlariAl()
         {
-            Ini.IniFile iniFile = new Ini.IniFile(Environment.GetFolderPath(Environment.SpecialFolder.Personal).ToString() + "\\Eguasoft Baseball Scoreboard\\settings.ini");
-            textBox11.Text = iniFile.IniReadValue("Labels", "upperhead").ToString();
+            Ini.IniFile iniFile = new Ini.IniFile(Environment.GetFolderPath(Environment.SpecialFolder.Personal) + "\\Eguasoft Baseball Scoreboard\\settings.ini");
+            textBox11.Text = iniFile.IniReadValue("Labels", "upperhead");
             // Only "1" and "2" select a specific font. Any other value, including an empty one,
             // falls back to radioButton4.
-            if (iniFile.IniReadValue("Font", "fonttype").ToString() == "1")
+            if (iniFile.IniReadValue("Font", "fonttype") == "1")
             {
                 radioButton8.Checked = true;
             }
-            else if (iniFile.IniReadValue("Font", "fonttype").ToString() == "2")
+            else if (iniFile.IniReadValue("Font", "fonttype") == "2")
             {
                 radioButton9.Checked = true;
             }
@@ -982,17 +982,17 @@ namespace IxtaRia
             // "") skips only that image.
             try
             {
-                pictureBox14.Image = Image.FromFile(iniFile.IniReadValue("Pictures", "Home").ToString());
+                pictureBox14.Image = Image.FromFile(iniFile.IniReadValue("Pictures", "Home"));
             }
             catch { }
             try
             {
-                pictureBox15.Image = Image.FromFile(iniFile.IniReadValue("Pictures", "Away").ToString());
+                pictureBox15.Image = Image.FromFile(iniFile.IniReadValue("Pictures", "Away"));
             }
             catch { }
             try
             {
-                pictureBox4.Image = Image.FromFile(iniFile.IniReadValue("Pictures", "Main").ToString());
+                pictureBox4.Image = Image.FromFile(iniFile.IniReadValue("Pictures", "Main"));
             }
             catch { }
 

@@ -24,7 +24,7 @@ namespace IxtaRia
 
                 XmlNodeList lmes = xml.GetElementsByTagName("message");
 
-                if (Application.ProductVersion.ToString() == lver[0].InnerText)
+                if (Application.ProductVersion == lver[0].InnerText)
                 {
                     MessageBox.Show("You are using the latest version.\n\n" + lmes[0].InnerText);
 

@@ -17,27 +17,27 @@ namespace IxtaRia
                 // cannot parse, discards every colour already loaded and falls back to the
                 // defaults for all seven.
                 Ini.IniFile iniFile = new Ini.IniFile(Environment.GetFolderPath(Environment.SpecialFolder.Personal) + @"\Eguasoft Baseball Scoreboard\settings.ini");
-                textBox35.Text = iniFile.IniReadValue("Color", "BackgroundTop").ToString();
+                textBox35.Text = iniFile.IniReadValue("Color", "BackgroundTop");
                 // Back and fore colour are set to the same value so the box shows only a colour
                 // swatch and hides the stored number.
                 textBox35.BackColor = Color.FromArgb(Convert.ToInt32(textBox35.Text));
                 textBox35.ForeColor = Color.FromArgb(Convert.ToInt32(textBox35.Text));
-                textBox12.Text = iniFile.IniReadValue("Color", "BackgroundBottom").ToString();
+                textBox12.Text = iniFile.IniReadValue("Color", "BackgroundBottom");
                 textBox12.BackColor = Color.FromArgb(Convert.ToInt32(textBox12.Text));
                 textBox12.ForeColor = Color.FromArgb(Convert.ToInt32(textBox12.Text));
-                textBox13.Text = iniFile.IniReadValue("Color", "InputBack").ToString();
+                textBox13.Text = iniFile.IniReadValue("Color", "InputBack");
                 textBox13.BackColor = Color.FromArgb(Convert.ToInt32(textBox13.Text));
                 textBox13.ForeColor = Color.FromArgb(Convert.ToInt32(textBox13.Text));
-                textBox14.Text = iniFile.IniReadValue("Color", "InputFore").ToString();
+                textBox14.Text = iniFile.IniReadValue("Color", "InputFore");
                 textBox14.BackColor = Color.FromArgb(Convert.ToInt32(textBox14.Text));
                 textBox14.ForeColor = Color.FromArgb(Convert.ToInt32(textBox14.Text));
-                textBox15.Text = iniFile.IniReadValue("Color", "LabelBack").ToString();
+                textBox15.Text = iniFile.IniReadValue("Color", "LabelBack");
                 textBox15.BackColor = Color.FromArgb(Convert.ToInt32(textBox15.Text));
                 textBox15.ForeColor = Color.FromArgb(Convert.ToInt32(textBox15.Text));
-                textBox16.Text = iniFile.IniReadValue("Color", "LabelFore").ToString();
+                textBox16.Text = iniFile.IniReadValue("Color", "LabelFore");
                 textBox16.BackColor = Color.FromArgb(Convert.ToInt32(textBox16.Text));
                 textBox16.ForeColor = Color.FromArgb(Convert.ToInt32(textBox16.Text));
-                textBox17.Text = iniFile.IniReadValue("Color", "Ad").ToString();
+                textBox17.Text = iniFile.IniReadValue("Color", "Ad");
                 textBox17.BackColor = Color.FromArgb(Convert.ToInt32(textBox17.Text));
                 textBox17.ForeColor = Color.FromArgb(Convert.ToInt32(textBox17.Text));
             }
@@ -82,7 +82,7 @@ namespace IxtaRia
                 e.DrawBackground();
             }
 
-            Font _tabFont = new Font("Arial", (float)12.0, FontStyle.Bold, GraphicsUnit.Pixel);
+            Font _tabFont = new Font("Arial", 12F, FontStyle.Bold, GraphicsUnit.Pixel);
 
             StringFormat _stringFlags = new StringFormat();
             _stringFlags.Alignment = StringAlignment.Center;
@@ -540,10 +540,10 @@ namespace IxtaRia
                     // board is closed. Image.FromFile keeps the file open for as long as the image
                     // lives, so the image it replaces is disposed.
                     Image old = pictureBox14.Image;
-                    pictureBox14.Image = Image.FromFile(openFileDialog1.FileName.ToString());
+                    pictureBox14.Image = Image.FromFile(openFileDialog1.FileName);
                     if (old != null) old.Dispose();
                     Ini.IniFile iniFile = new Ini.IniFile(Environment.GetFolderPath(Environment.SpecialFolder.Personal) + @"\Eguasoft Baseball Scoreboard\settings.ini");
-                    iniFile.IniWriteValue("Pictures", "Home", openFileDialog1.FileName.ToString());
+                    iniFile.IniWriteValue("Pictures", "Home", openFileDialog1.FileName);
                     Form2 go = (Form2)Application.OpenForms["Form2"];
                     go.pictureBox5.Image = pictureBox14.Image;
                 }
@@ -554,10 +554,10 @@ namespace IxtaRia
                 try
                 {
                     Image old = pictureBox15.Image;
-                    pictureBox15.Image = Image.FromFile(openFileDialog1.FileName.ToString());
+                    pictureBox15.Image = Image.FromFile(openFileDialog1.FileName);
                     if (old != null) old.Dispose();
                     Ini.IniFile iniFile = new Ini.IniFile(Environment.GetFolderPath(Environment.SpecialFolder.Personal) + @"\Eguasoft Baseball Scoreboard\settings.ini");
-                    iniFile.IniWriteValue("Pictures", "Away", openFileDialog1.FileName.ToString());
+                    iniFile.IniWriteValue("Pictures", "Away", openFileDialog1.FileName);
                     Form2 go = (Form2)Application.OpenForms["Form2"];
                     go.pictureBox6.Image = pictureBox15.Image;
                 }
@@ -568,10 +568,10 @@ namespace IxtaRia
                 try
                 {
                     Image old = pictureBox4.Image;
-                    pictureBox4.Image = Image.FromFile(openFileDialog1.FileName.ToString());
+                    pictureBox4.Image = Image.FromFile(openFileDialog1.FileName);
                     if (old != null) old.Dispose();
                     Ini.IniFile iniFile = new Ini.IniFile(Environment.GetFolderPath(Environment.SpecialFolder.Personal) + @"\Eguasoft Baseball Scoreboard\settings.ini");
-                    iniFile.IniWriteValue("Pictures", "Main", openFileDialog1.FileName.ToString());
+                    iniFile.IniWriteValue("Pictures", "Main", openFileDialog1.FileName);
                     Form2 go = (Form2)Application.OpenForms["Form2"];
                     go.pictureBox3.Image = pictureBox4.Image;
                 }
