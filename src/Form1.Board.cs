@@ -58,8 +58,7 @@ namespace IxtaRia
                     {
                         for (int a = 1; a <= 20; a++)
                         {
-                            string strp1 = a.ToString();
-                            if (c.Tag.ToString() == strp1)
+                            if (c.Tag.ToString() == a.ToString())
                             {
                                 c.BackColor = Color.FromArgb(Convert.ToInt32(textBox13.Text));
                             }
@@ -85,8 +84,7 @@ namespace IxtaRia
                     {
                         for (int a = 1; a <= 20; a++)
                         {
-                            string strp1 = a.ToString();
-                            if (c.Tag.ToString() == strp1)
+                            if (c.Tag.ToString() == a.ToString())
                             {
                                 c.ForeColor = Color.FromArgb(Convert.ToInt32(textBox14.Text));
                             }
@@ -104,8 +102,7 @@ namespace IxtaRia
                     {
                         for (int a = 41; a <= 50; a++)
                         {
-                            string strp1 = a.ToString();
-                            if (c.Tag.ToString() == strp1)
+                            if (c.Tag.ToString() == a.ToString())
                             {
                                 c.BackColor = Color.FromArgb(Convert.ToInt32(textBox15.Text));
                             }
@@ -145,8 +142,7 @@ namespace IxtaRia
                     {
                         for (int a = 41; a <= 50; a++)
                         {
-                            string strp1 = a.ToString();
-                            if (c.Tag.ToString() == strp1)
+                            if (c.Tag.ToString() == a.ToString())
                             {
                                 c.ForeColor = Color.FromArgb(Convert.ToInt32(textBox16.Text));
                             }
@@ -186,8 +182,7 @@ namespace IxtaRia
                     {
                         for (int a = 41; a <= 50; a++)
                         {
-                            string strp1 = a.ToString();
-                            if (c.Tag.ToString() == strp1)
+                            if (c.Tag.ToString() == a.ToString())
                             {
                                 c.ForeColor = Color.FromArgb(Convert.ToInt32(textBox16.Text));
                             }
@@ -533,8 +528,7 @@ namespace IxtaRia
                             {
                                 if (cc is Label)
                                 {
-                                    string strp1 = (Convert.ToInt32(cc.Tag.ToString()) + 20).ToString();
-                                    if (c.Tag.ToString() == strp1)
+                                    if (c.Tag.ToString() == (Convert.ToInt32(cc.Tag.ToString()) + 20).ToString())
                                     {
                                         cc.Text = c.Text;
                                     }
@@ -628,8 +622,7 @@ namespace IxtaRia
                         // played inning with a 0-0 score is left alone.
                         for (int a = sayi + 1; a <= 10; a++)
                         {
-                            string strp1 = a.ToString();
-                            if (c.Tag.ToString() == strp1)
+                            if (c.Tag.ToString() == a.ToString())
                             {
                                 foreach (Control cc in f2.panel5.Controls)
                                 {

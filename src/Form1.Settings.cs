@@ -226,8 +226,7 @@ namespace IxtaRia
                     {
                         for (int i = 1; i <= 20; i++)
                         {
-                            var itemStr = i.ToString();
-                            if (ctlTamGrup.Tag.ToString() == itemStr)
+                            if (ctlTamGrup.Tag.ToString() == i.ToString())
                             {
                                 ctlTamGrup.BackColor = Color.FromArgb(Convert.ToInt32(textBox13.Text));
                             }
@@ -267,8 +266,7 @@ namespace IxtaRia
                     {
                         for (int i = 1; i <= 20; i++)
                         {
-                            var itemStr = i.ToString();
-                            if (ctlTamGrup.Tag.ToString() == itemStr)
+                            if (ctlTamGrup.Tag.ToString() == i.ToString())
                             {
                                 ctlTamGrup.ForeColor = Color.FromArgb(Convert.ToInt32(textBox14.Text));
                             }
@@ -296,8 +294,7 @@ namespace IxtaRia
                     {
                         for (int i = 41; i <= 50; i++)
                         {
-                            var itemStr = i.ToString();
-                            if (ctlTamGrup.Tag.ToString() == itemStr)
+                            if (ctlTamGrup.Tag.ToString() == i.ToString())
                             {
                                 ctlTamGrup.BackColor = Color.FromArgb(Convert.ToInt32(textBox15.Text));
                             }
@@ -351,8 +348,7 @@ namespace IxtaRia
                     {
                         for (int i = 41; i <= 50; i++)
                         {
-                            var itemStr = i.ToString();
-                            if (ctlTamGrup.Tag.ToString() == itemStr)
+                            if (ctlTamGrup.Tag.ToString() == i.ToString())
                             {
                                 ctlTamGrup.ForeColor = Color.FromArgb(Convert.ToInt32(textBox16.Text));
                             }

@@ -464,7 +464,6 @@ namespace IxtaRia
         {
             int first = 0;
             int second = 0;
-            bool run = false;
 
             foreach (Control item in panel1.Controls)
             {
@@ -504,8 +503,6 @@ namespace IxtaRia
                         if (item.Tag.ToString() == i.ToString())
                         {
                             first += Convert.ToInt32(item.Text);
-                            if (first > 0)
-                                run = true;
                         }
                     }
 
@@ -514,8 +511,6 @@ namespace IxtaRia
                         if (item.Tag.ToString() == i.ToString())
                         {
                             second += Convert.ToInt32(item.Text);
-                            if (second > 0)
-                                run = true;
                         }
                     }
                 }
